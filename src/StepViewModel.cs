@@ -34,7 +34,7 @@ namespace WpfApp1
             set
             {
                 this.m_stepViewItems = value;
-                this.OnPropertyChanged(new PropertyChangedEventArgs("StepViewItems"));
+                this.OnPropertyChanged(new PropertyChangedEventArgs("GridItems"));
             }
         }
         /// <summary>
