@@ -33,8 +33,8 @@ namespace WpfApp1
         }
         /// <summary>
         /// Uses the same mapping as the view model: Started or Error gives the enum value minus 1,
-        /// Completed gives the enum value, and None gives -1. Both copies must change together, or
-        /// a row's marker will differ between startup and a group change.
+        /// Completed gives the enum value (the last step at most), and None gives -1. Both copies
+        /// must change together, or a row's marker will differ between startup and a group change.
         /// </summary>
         private short STCWizardProcessStepCalculateSelectedIndex(STCRecordingWizardEnum stcRecordingWizardEnum, EOperationType operationType = EOperationType.Started)
         {
@@ -50,7 +50,7 @@ namespace WpfApp1
                         result = (short)((int)stcRecordingWizard - 1);
                         break;
                     case EOperationType.Completed:
-                        result = (short)((int)stcRecordingWizard);
+                        result = (short)Math.Min((int)stcRecordingWizard, (int)STCRecordingWizardEnum.TransferToRepository - 1);
                         break;
                     case EOperationType.None:
                         result = -1;

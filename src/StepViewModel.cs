@@ -166,8 +166,8 @@ namespace WpfApp1
         /// Maps a step and its status to an index in the step list. That list omits None, so a
         /// step's position is its enum value minus 1. Started and Error mark the step itself:
         /// CurveSelection (4) gives 3. Completed marks the position one past it: Welding (2) gives
-        /// 2, which is SpotDiameterExtended. None, or any status without a case, gives -1, meaning
-        /// no selection.
+        /// 2, which is SpotDiameterExtended; a completed last step stays marked itself. None, or
+        /// any status without a case, gives -1, meaning no selection.
         /// </summary>
         private short STCWizardProcessStepCalculateSelectedIndex(STCRecordingWizardEnum stcRecordingWizardEnum, EOperationType operationType = EOperationType.Started)
         {
@@ -183,7 +183,7 @@ namespace WpfApp1
                         result = (short)((int)stcRecordingWizard - 1);
                         break;
                     case EOperationType.Completed:
-                        result = (short)((int)stcRecordingWizard);
+                        result = (short)Math.Min((int)stcRecordingWizard, (int)STCRecordingWizardEnum.TransferToRepository - 1);
                         break;
                     case EOperationType.None:
                         result = -1;

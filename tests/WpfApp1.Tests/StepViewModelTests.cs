@@ -17,7 +17,7 @@ namespace WpfApp1.Tests
             Assert.All(viewModel.GridItems, row => Assert.Equal(
                 new[] { "StartCondition", "Welding", "SpotDiameterExtended", "CurveSelection", "TransferToRepository" },
                 row.STCProcessCollection.Select(step => step.Name)));
-            Assert.Equal(new[] { 3, 2, 0, 5, 2 }, viewModel.GridItems.Select(row => row.STCStepProgressSelectedIndex));
+            Assert.Equal(new[] { 3, 2, 0, 4, 2 }, viewModel.GridItems.Select(row => row.STCStepProgressSelectedIndex));
         }
     }
 }
