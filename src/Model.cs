@@ -45,7 +45,7 @@ namespace WpfApp1
         private ObservableCollection<STCWizardProcessModel> _stcProcessCollection;
         private STCRecordingWizardEnum _currentStepStatus;
         private ObservableCollection<StcGroupModel> _stcGroupCollection;
-        private int _sTcStepProgressSelectedIndex;
+        private int _stcStepProgressSelectedIndex;
         private StcGroupModel _stcSelectedGroup;
         public string Name { get; set; }
         public ObservableCollection<STCWizardProcessModel> STCProcessCollection
@@ -81,10 +81,10 @@ namespace WpfApp1
         /// </summary>
         public int STCStepProgressSelectedIndex
         {
-            get { return _sTcStepProgressSelectedIndex; }
+            get { return _stcStepProgressSelectedIndex; }
             set
             {
-                _sTcStepProgressSelectedIndex = value;
+                _stcStepProgressSelectedIndex = value;
                 NotifyChangesWithoutPropName(nameof(STCStepProgressSelectedIndex));
             }
         }
