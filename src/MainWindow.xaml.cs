@@ -41,16 +41,14 @@ namespace WpfApp1
             short result = -1;
             try
             {
-                STCRecordingWizardEnum stcRecordingWizard = stcRecordingWizardEnum;
-
                 switch (operationType)
                 {
                     case EOperationType.Started:
                     case EOperationType.Error:
-                        result = (short)((int)stcRecordingWizard - 1);
+                        result = (short)((int)stcRecordingWizardEnum - 1);
                         break;
                     case EOperationType.Completed:
-                        result = (short)Math.Min((int)stcRecordingWizard, (int)STCRecordingWizardEnum.TransferToRepository - 1);
+                        result = (short)Math.Min((int)stcRecordingWizardEnum, (int)STCRecordingWizardEnum.TransferToRepository - 1);
                         break;
                     case EOperationType.None:
                         result = -1;
