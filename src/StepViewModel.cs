@@ -154,9 +154,8 @@ namespace WpfApp1
                 // The overload without a status is used only if the group list is empty.
                 model.STCProcessCollection = model.StcSelectedGroup != null ? STCRecordingWizardHelper.FillSTCProcessCollection(model.CurrentStepStatus, true, model.StcSelectedGroup.Status) : STCRecordingWizardHelper.FillSTCProcessCollection(model.CurrentStepStatus, true);
 
-                // When there is no group, new EOperationType() is None, which gives -1, so no step
-                // is marked.
-                model.STCStepProgressSelectedIndex = STCWizardProcessStepCalculateSelectedIndex(model?.CurrentStepStatus ?? STCRecordingWizardEnum.None, model?.StcSelectedGroup?.Status ?? new EOperationType());
+                // When there is no group, the status is None, which gives -1, so no step is marked.
+                model.STCStepProgressSelectedIndex = STCWizardProcessStepCalculateSelectedIndex(model?.CurrentStepStatus ?? STCRecordingWizardEnum.None, model?.StcSelectedGroup?.Status ?? EOperationType.None);
 
                 this.GridItems.Add(model);
             }
