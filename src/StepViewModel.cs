@@ -231,9 +231,6 @@ namespace WpfApp1
                 }
                 return stcProcessCollection;
             }
-
-            #region HELPER
-            #endregion
         }
     }
 }
